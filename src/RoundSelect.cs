@@ -29,11 +29,11 @@ public class RoundSelect : MonoBehaviour
     {
     }
 
-    public void SelectRound(int name)
+    public void SelectRound(int round)
     {
         // The round scripts compare this with unlockRound to decide whether finishing unlocks the
         // next round.
-        PlayerPrefs.SetInt("Round", name);
+        PlayerPrefs.SetInt("Round", round);
     }
 
     public void UnLockRound1()
