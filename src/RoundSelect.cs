@@ -44,9 +44,9 @@ public class RoundSelect : MonoBehaviour
         for (var i = 0; i < RoundUnLock; i++) Rounds[i].interactable = true;
     }
 
-    public void OnBtnClick(string name1)
+    public void OnBtnClick(string scene)
     {
-        SceneManager.LoadScene(name1);
+        SceneManager.LoadScene(scene);
         GameObject.Find("Ads").SendMessage("ShowInterstitial");
         LoadingImg.SetActive(true);
     }
